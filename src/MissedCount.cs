@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class MissedCount : MonoBehaviour
+{
+	public AudioClip clip_two;
+
+	public static AudioSource ss;
+
+	public MissedCount()
+	{
+	}
+
+	private void Start()
+	{
+	}
+
+	private void Update()
+	{
+	}
+
+	protected void OnCollisionEnter(Collision other)
+	{
+	}
+
+	private void OnTriggerEnter(Collider other)
+	{
+		MissedCount.ss.PlayOneShot(this.clip_two);
+	}
+}
