@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class TimeAttackMode : MonoBehaviour {
+
+	public static bool letdo = true;
+	public static int yourscore;
+}
