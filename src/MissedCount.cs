@@ -12,6 +12,7 @@ public class MissedCount : MonoBehaviour
 
 	private void Start()
 	{
+		MissedCount.ss = this.GetComponent<AudioSource>();
 	}
 
 	private void Update()

@@ -120,6 +120,16 @@ public class JobTests {
 	}
 
 	[Fact]
+	public void AMissPlaysClipTwoThroughTheWallsAudioSource() {
+		GameObject wall = new GameObject("miss wall");
+		AudioSource source = wall.AddComponent<AudioSource>();
+		MissedCount miss = Play<MissedCount>(wall);
+		miss.clip_two = new AudioClip();
+		wall.SendMessage("OnTriggerEnter", null);
+		Assert.Equal(new[] { miss.clip_two }, source.played);
+	}
+
+	[Fact]
 	public void AShotIsCountedOnce() {
 		MyShootCalculator.counted = false;
 		MyShootCalculator.shootcount = 4;
@@ -143,6 +153,7 @@ public class JobTests {
 		foreach (Component target in new Component[] { ten, Play<Score30>(), Play<Score50>(), Play<Score60>(), Play<Score90>() })
 			target.gameObject.SendMessage("OnTriggerEnter", null);
 		Assert.Equal(new object[] { 10, 30, 50, 60, 90 }, ScoreFlash.messages);
+		Assert.Equal("crowd_goal", ten.ad.played.Single().name);
 		Assert.Equal(ar == 1 ? (240, 0) : (0, 240), (ArcadeMode.yourscore, TimeAttackMode.yourscore));
 		Assert.Equal(scene == "1.Shoot _timer" ? 240 : 0, OnlyTimeAttack.yourscore);
 		Assert.Equal(scene == "1.Shoot _dontmiss" ? 240 : 0, DontMissTimer.yourscore);
