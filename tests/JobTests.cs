@@ -2,39 +2,11 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Engine;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public class JobTests {
-
-	static GUISkin skin = new GUISkin { customStyles = Enumerable.Range(0, 87).Select(i => new GUIStyle()).ToArray() };
-
-	// Adds the script to a new GameObject and starts it, as the engine does.
-	static T Play<T>(GameObject go = null) where T : Component, new() {
-		go = go ?? new GameObject(typeof(T).Name);
-		T script = go.AddComponent<T>();
-		go.SendMessage("Start");
-		return script;
-	}
-
-	// One OnGUI pass; the styles drawn, as indexes into the skin.
-	static List<int> Gui(Component script) {
-		GUI.drawn.Clear();
-		script.gameObject.SendMessage("OnGUI");
-		return GUI.drawn.Select(d => System.Array.IndexOf(skin.customStyles, d.style)).ToList();
-	}
-
-	static void Click(Component script, int style) {
-		Rect r = GUI.drawn.Find(d => d.style == skin.customStyles[style]).rect;
-		GUI.click = new Vector3(r.x + r.width / 2, r.y + r.height / 2, 0);
-		Gui(script);
-	}
-
-	static void Escape(Component script) {
-		Input.keysDown.Add(KeyCode.Escape);
-		script.gameObject.SendMessage("Update");
-		Input.keysDown.Clear();
-	}
 
 	[Fact]
 	public void MainMenuSetsTheSoundOnceAndItsFirstButtonLoadsModeScene() {
