@@ -35,7 +35,7 @@ public class StartScene : MonoBehaviour {
 						GUI.Box (new Rect (Screen.width * 0.1f, Screen.height * 0.1f, Screen.width * 0.8f, Screen.height * 0.7f), "", skin.customStyles [25]);
 						if (GUI.Button (new Rect (Screen.width * 0.18f, Screen.height * 0.25f, Screen.width * 0.25f, Screen.height * 0.1f), "", skin.customStyles [23])) {
 								
-								exit = true;
+								Application.Quit ();
 						}
 						if (GUI.Button (new Rect (Screen.width * 0.18f, Screen.height * 0.38f, Screen.width * 0.25f, Screen.height * 0.1f), "", skin.customStyles [24])) {
                           exit = false;

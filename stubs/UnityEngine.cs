@@ -110,6 +110,8 @@ namespace UnityEngine {
 
 		public static void LoadLevel(int index) { levelAsked = index; }
 		public static void LoadLevel(string name) { levelAsked = name; }
+		public static bool quitAsked;
+		public static void Quit() { quitAsked = true; }
 	}
 
 	public static class PlayerPrefs {

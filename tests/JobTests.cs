@@ -25,13 +25,17 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void EscapeOpensTheExitDialogAndStyle24ClosesIt() {
+	public void EscapeOpensTheExitDialogStyle24ClosesItAndStyle23Quits() {
 		StartScene menu = Play<StartScene>();
 		menu.skin = skin;
 		Escape(menu);
 		Assert.Equal(new[] { 0, 4, 25, 23, 24, 2 }, Gui(menu));
 		Click(menu, 24);
 		Assert.Equal(new[] { 0, 1, 2, 3 }, Gui(menu));
+		Escape(menu);
+		Gui(menu);
+		Click(menu, 23);
+		Assert.True(Application.quitAsked);
 	}
 
 	[Fact]
