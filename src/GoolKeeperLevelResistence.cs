@@ -35,11 +35,11 @@ public class GoolKeeperLevelResistence : MonoBehaviour
 
 	private void OnGUI()
 	{
-		GUI.Box(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), string.Empty, this.skin.customStyles[4]);
-		GUI.Box(new Rect((float)Screen.width * 0.13f, (float)Screen.height * 0.16f, (float)Screen.width * 0.75f, (float)Screen.height * 0.8f), string.Empty, this.skin.customStyles[85]);
-		if (GUI.Button(new Rect((float)Screen.width * 0.75f, (float)Screen.height * 0.81f, (float)Screen.width * 0.12f, (float)Screen.height * 0.12f), string.Empty, this.skin.customStyles[83]))
+		GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, this.skin.customStyles[4]);
+		GUI.Box(new Rect(Screen.width * 0.13f, Screen.height * 0.16f, Screen.width * 0.75f, Screen.height * 0.8f), string.Empty, this.skin.customStyles[85]);
+		if (GUI.Button(new Rect(Screen.width * 0.75f, Screen.height * 0.81f, Screen.width * 0.12f, Screen.height * 0.12f), string.Empty, this.skin.customStyles[83]))
 		{
 		}
-		GUI.Label(new Rect((float)Screen.width * 0.35f, (float)Screen.height * 0.28f, (float)Screen.width * 0.55f, (float)Screen.height * 0.5f), this.s1, this.skin.customStyles[86]);
+		GUI.Label(new Rect(Screen.width * 0.35f, Screen.height * 0.28f, Screen.width * 0.55f, Screen.height * 0.5f), this.s1, this.skin.customStyles[86]);
 	}
 }
