@@ -2,11 +2,11 @@ using UnityEngine;
 
 public class DisableObject : MonoBehaviour {
 
-	private GameObject s1;
+	private GameObject panel;
 
 	void Start () 
 	{
-		s1 = GameObject.FindGameObjectWithTag ("p1");
+		panel = GameObject.FindGameObjectWithTag ("p1");
 
 	}
 	
@@ -41,6 +41,6 @@ public class DisableObject : MonoBehaviour {
 		else 
 		{
 		}
-		s1.SetActive (false);
+		panel.SetActive (false);
 	}
 }

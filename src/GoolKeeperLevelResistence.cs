@@ -3,8 +3,8 @@ using UnityEngine;
 public class GoolKeeperLevelResistence : MonoBehaviour
 {
 	public GUISkin skin;
-	int t;
-	string s1,strv = "5";
+	int level;
+	string message,strv = "5";
 	public static string str = "waiting";
 
 	public GoolKeeperLevelResistence()
@@ -14,18 +14,18 @@ public class GoolKeeperLevelResistence : MonoBehaviour
 
 	private void Start()
 	{
-		this.t = PlayerPrefs.GetInt("gklevel");
-		if (this.t >= 0 && this.t < 2)
+		this.level = PlayerPrefs.GetInt("gklevel");
+		if (this.level >= 0 && this.level < 2)
 		{
-			this.s1 = "Goal Keeper Resistence is Normal";
+			this.message = "Goal Keeper Resistence is Normal";
 		}
-		else if (this.t >= 2 && this.t <= 4)
+		else if (this.level >= 2 && this.level <= 4)
 		{
-			this.s1 = "Goal Keeper Resistence is Medium";
+			this.message = "Goal Keeper Resistence is Medium";
 		}
 		else
 		{
-			this.s1 = "Goal Keeper Resistence is full";
+			this.message = "Goal Keeper Resistence is full";
 		}
 	}
 
@@ -40,6 +40,6 @@ public class GoolKeeperLevelResistence : MonoBehaviour
 		if (GUI.Button(new Rect(Screen.width * 0.75f, Screen.height * 0.81f, Screen.width * 0.12f, Screen.height * 0.12f), string.Empty, this.skin.customStyles[83]))
 		{
 		}
-		GUI.Label(new Rect(Screen.width * 0.35f, Screen.height * 0.28f, Screen.width * 0.55f, Screen.height * 0.5f), this.s1, this.skin.customStyles[86]);
+		GUI.Label(new Rect(Screen.width * 0.35f, Screen.height * 0.28f, Screen.width * 0.55f, Screen.height * 0.5f), this.message, this.skin.customStyles[86]);
 	}
 }
